@@ -1,0 +1,8 @@
+using System;
+
+namespace PowerfulExtensions.Helpers
+{
+    public class MemberException : Exception
+    {
+    }
+}
