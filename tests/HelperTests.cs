@@ -51,6 +51,8 @@ namespace PowerfulExtensions.Tests
             };
 
             Assert.Equal(new[] { items[0], items[2], items[3] }, items.Distinct(comparer));
+            Assert.False(comparer.Equals(null, _item));
+            Assert.True(comparer.Equals(null, null));
         }
 
         [Fact]

@@ -21,6 +21,9 @@ namespace PowerfulExtensions.Helpers
             if (!_expressions.Any())
                 return object.Equals(x, y);
 
+            if (x == null || y == null)
+                return x == null && y == null;
+
             foreach (Expression<Func<T, object>> exp in _expressions)
             {
                 var xVal = exp.GetValue(x);
