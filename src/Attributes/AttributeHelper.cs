@@ -7,11 +7,11 @@ namespace PowerfulExtensions.Attributes
 {
     public static class AttributeHelper
     {
-        public static T GetAttribute<T>(this MemberInfo propertyInfo) where T : Attribute
+        public static T GetAttribute<T>(this MemberInfo memberInfo) where T : Attribute
         {
             // Throws IndexOutOfRangeException if the member lacks a T attribute; inherited ones
             // are ignored.
-            return (T) propertyInfo.GetCustomAttributes(typeof(T), false)[0];
+            return (T) memberInfo.GetCustomAttributes(typeof(T), false)[0];
         }
 
         public static T GetAttribute<T>(Expression<Func<object>> exp) where T : Attribute
